@@ -1,0 +1,32 @@
+using Microsoft.AspNetCore.Mvc;
+using LANBERO.Http;
+using LANBERO.Http.Common.Contexts;
+using LANBERO.Http.Common.Extensions;
+using LANBERO.UI.Models.Views;
+
+namespace LANBERO.UI.Services.Api
+{
+    public class UserMinimalApiService
+    {
+        private readonly IHttpClientService httpClientService;
+
+        public UserMinimalApiService(IHttpClientService httpClientService)
+        {
+            this.httpClientService = httpClientService;
+        }
+
+        /// <summary>
+        /// Resends an activation email to a user whose account has not been activated.
+        /// </summary>
+        /// <param name="userId">The User Id.</param>
+        public async Task<JsonResult> SendActivationEmail(Guid userId)
+        {
+            var response = await httpClientService.PostAsync<bool>(HttpRequestContext.Builder
+                .SetModel(userId)
+                .SetUrl($"api/v1/users/resend-activation-email")
+                .SetClientKey("PortalApi"));
+
+            return new JsonResult(new { response.IsSuccess });
+        }
+    }
+}
