@@ -2,6 +2,7 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using LANBERO.Http.Common.Handlers;
+using LANBERO.UI.Common.HttpInterceptors;
 using LANBERO.UI.Handlers;
 using LANBERO.UI.Models;
 

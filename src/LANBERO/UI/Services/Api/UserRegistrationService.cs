@@ -96,11 +96,11 @@ namespace LANBERO.UI.Services.Api
                 }
 
                 var validationToken = await userRegistrationService.Register(requestModel, planId);
-                ClaimsPrincipal? principal = ClaimsBuilder.AddClaims(validationToken.AccessToken, remember: true, jwtConfig);
+                ClaimsPrincipal? principal = ClaimsBuilder.AddClaims(validationToken.AccessToken, isPersistent: true, jwtConfig);
                 if (principal is not null)
                 {
                     var claimsIdentity = new ClaimsIdentity(principal?.Claims, "Subscription");
-                    var authProps = ClaimsBuilder.GetAuthProperties(principal, remember: true, token: validationToken.AccessToken);
+                    var authProps = ClaimsBuilder.GetAuthProperties(principal, isPersistent: true, token: validationToken.AccessToken);
                     await request.HttpContext.SignOutAsync("Cookies");
                     await request.HttpContext.SignInAsync("Subscription", new ClaimsPrincipal(claimsIdentity), authProps);
                     var redirectToDashboard = true;

@@ -34,7 +34,7 @@ public static class MinimalApiRegistration
     /// before the handler runs.
     /// </summary>
     [Authorize]
-    internal static async Task<IResult> SendUserActivation(Guid userId, [AsParameters] UserMinimalApiService userMinimalApi)
+    internal static async Task<IResult> SendUserActivation(Guid userId, UserMinimalApiService userMinimalApi)
     {
         var result = await userMinimalApi.SendActivationEmail(userId);
 

@@ -1,5 +1,6 @@
 using AutoMapper;
 using System.ComponentModel.DataAnnotations;
+using LANBERO.Shared.DTOs.Clients;
 using LANBERO.Shared.DTOs.Tenants;
 using LANBERO.Shared.DTOs.Users;
 using LANBERO.Shared.Enums;
@@ -25,4 +26,12 @@ public class ClientViewModel
     [StringLength(150, MinimumLength = 4)]
     public required string ContactEmail { get; set; }
 
+    public class Mapping : Profile
+    {
+        public Mapping()
+        {
+            CreateMap<ClientViewModel, ClientDTO>()
+                .ReverseMap();
+        }
+    }
 }

@@ -24,6 +24,20 @@ public class TenantViewModel
 
     public string? OrganisationName { get; set; }
 
+    public Guid? PlanId { get; set; }
+
+    public string? Password { get; set; }
+
+    public IEnumerable<string>? Roles { get; set; }
+
+    public bool IsActive { get; set; }
+
+    public string? Description { get; set; }
+
+    public TenantIdentityProviderViewModel? AuthenticationProvider { get; set; }
+
+    public TenantIdentityProviderViewModel? CustomPolicy { get; set; }
+
     public class Mapping : Profile
     {
         public Mapping()

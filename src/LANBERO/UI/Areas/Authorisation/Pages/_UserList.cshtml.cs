@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(LANBERO.UI.Areas.Authorisation.Pages.Areas_Authorisation_Pages__UserList), @"mvc.1.0.view", @"/Areas/Authorisation/Pages/_UserList.cshtml")]
 
 namespace LANBERO.UI.Areas.Authorisation.Pages
 {

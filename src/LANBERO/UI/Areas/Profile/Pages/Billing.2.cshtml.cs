@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(LANBERO.UI.Areas.Profile.Pages.Areas_Profile_Pages_Billing), @"mvc.1.0.razor-page", @"/Areas/Profile/Pages/Billing.cshtml")]
 namespace LANBERO.UI.Areas.Profile.Pages
 {
     #pragma warning disable 1591

@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(LANBERO.UI.Areas.Profile.Pages.Areas_Profile_Pages_SiteSettings), @"mvc.1.0.razor-page", @"/Areas/Profile/Pages/SiteSettings.cshtml")]
 
 namespace LANBERO.UI.Areas.Profile.Pages
 {

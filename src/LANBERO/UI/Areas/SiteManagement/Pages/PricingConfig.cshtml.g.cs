@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(LANBERO.UI.Areas.SiteManagement.Pages.Areas_SiteManagement_Pages_PricingConfig), @"mvc.1.0.razor-page", @"/Areas/SiteManagement/Pages/PricingConfig.cshtml")]
 
 namespace LANBERO.UI.Areas.SiteManagement.Pages
 {

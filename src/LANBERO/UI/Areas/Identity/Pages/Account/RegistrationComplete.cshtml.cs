@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(LANBERO.UI.Areas.Identity.Pages.Account.Areas_Identity_Pages_Account_RegistrationComplete), @"mvc.1.0.razor-page", @"/Areas/Identity/Pages/Account/RegistrationComplete.cshtml")]
 
 namespace LANBERO.UI.Areas.Identity.Pages.Account
 {

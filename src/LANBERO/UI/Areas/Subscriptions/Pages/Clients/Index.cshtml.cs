@@ -6,8 +6,6 @@ using Microsoft.AspNetCore.Mvc.RazorPages;
 using System.Net.Http;
 using LANBERO.Http;
 using LANBERO.Http.Common.Contexts;
-using LANBERO.Http.ResponseHandling;
-using LANBERO.Http.Services;
 using LANBERO.Shared.DTOs.Clients;
 using LANBERO.Shared.Models;
 using LANBERO.UI.Common;
@@ -44,4 +42,26 @@ public class IndexModel : BasePageModel<ClientViewModel,ClientDTO>
     /// A fixed header text for the client results.
     /// </summary>
     protected override string HeaderTitle { get { return "Clients Found"; } }
+
+    protected override HttpRequestContext BuildCreateItemRequest(ClientViewModel viewModel)
+        => HttpRequestContext.Builder
+            .SetUrl("api/v1/clients")
+            .SetModel(mapper.Map<ClientDTO>(viewModel))
+            .SetClientKey("PortalApi");
+
+    protected override HttpRequestContext BuildFetchManyRequest(int? page = 1, string filter = "")
+        => HttpRequestContext.Builder
+            .SetUrl($"api/v1/clients?page={page}&filter={filter}")
+            .SetClientKey("PortalApi");
+
+    protected override HttpRequestContext BuildFetchSingleItemRequest(Guid key)
+        => HttpRequestContext.Builder
+            .SetUrl($"api/v1/clients/{key}")
+            .SetClientKey("PortalApi");
+
+    protected override HttpRequestContext BuildUpdateItemRequest(ClientViewModel viewModel)
+        => HttpRequestContext.Builder
+            .SetUrl($"api/v1/clients/{viewModel.Id}")
+            .SetModel(mapper.Map<ClientDTO>(viewModel))
+            .SetClientKey("PortalApi");
 }

@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(LANBERO.UI.Areas.Subscriptions.Pages.Plans.Areas_Subscriptions_Pages_Plans__PlansList), @"mvc.1.0.view", @"/Areas/Subscriptions/Pages/Plans/_PlansList.cshtml")]
 namespace LANBERO.UI.Areas.Subscriptions.Pages.Plans
 {
     using Microsoft.AspNetCore.Mvc;
@@ -6,8 +7,6 @@ namespace LANBERO.UI.Areas.Subscriptions.Pages.Plans
     using System;
     using LANBERO.Http;
     using LANBERO.Http.Common.Contexts;
-    using LANBERO.Http.ResponseHandling;
-    using LANBERO.Http.Services;
     using LANBERO.Shared.DTOs.Plans;
     using LANBERO.Shared.Models;
     using LANBERO.UI.Common;

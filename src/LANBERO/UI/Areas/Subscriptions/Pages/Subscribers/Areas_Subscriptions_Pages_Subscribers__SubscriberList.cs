@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(LANBERO.UI.Areas.Subscriptions.Pages.Subscribers.Areas_Subscriptions_Pages_Subscribers__SubscriberList), @"mvc.1.0.view", @"/Areas/Subscriptions/Pages/Subscribers/_SubscriberList.cshtml")]
 
 namespace LANBERO.UI.Areas.Subscriptions.Pages.Subscribers
 {

@@ -1,6 +1,6 @@
 namespace LANBERO.UI.Common.HttpInterceptors;
 
-public interface IExternalServiceHttpInterceptor2
+public interface IExternalServiceHttpInterceptor
 {
     /// <summary>
     /// Sends the request through the supplied handler, honouring the cancellation token.

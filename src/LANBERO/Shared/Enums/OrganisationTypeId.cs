@@ -1,0 +1,7 @@
+namespace LANBERO.Shared.Enums;
+
+public enum OrganisationTypeId
+{
+    Tenant = 1,
+    Client = 2
+}

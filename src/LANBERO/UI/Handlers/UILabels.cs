@@ -1,0 +1,6 @@
+namespace LANBERO.UI.Handlers;
+
+public static class UILabels
+{
+    public const string CustomerServiceEmail = "support@example.com";
+}

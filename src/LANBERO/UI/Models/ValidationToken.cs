@@ -1,0 +1,6 @@
+namespace LANBERO.UI.Models;
+
+public class ValidationToken
+{
+    public string AccessToken { get; set; } = "";
+}

@@ -1,0 +1,5 @@
+namespace SubscriptionUtilityModels.Schedule;
+
+public class ScheduleSubscription
+{
+}
