@@ -137,11 +137,13 @@ public class Program
         // Public sign-up: the account, its OTP, its plan and its payment
         api.MapPost("signup/subscribe", (SignUpViewModel body) =>
         {
+            // No plan chosen yet comes as an empty id.
+            var planId = body.PlanId == Guid.Empty ? null : body.PlanId;
             var errors = UserErrors(store, body.FirstName, body.LastName, body.Email, null);
             if (string.IsNullOrWhiteSpace(body.Password)) errors.Add(("Password", "The password is required."));
-            if (body.PlanId is not null && store.Plan(body.PlanId) is null) errors.Add(("PlanId", "The plan does not exist."));
+            if (planId is not null && store.Plan(planId) is null) errors.Add(("PlanId", "The plan does not exist."));
             if (errors.Count > 0) return Errors(errors);
-            var user = AddTenant(store, body.FirstName!, body.LastName!, body.Email!, body.Password, body.OrganisationName, body.PlanId);
+            var user = AddTenant(store, body.FirstName!, body.LastName!, body.Email!, body.Password, body.OrganisationName, planId);
             user.Roles.Add(RoleType.Subscriber);
             user.Otp = RandomNumberGenerator.GetInt32(0, 1_000_000).ToString("D6");
             log.LogInformation("OTP for {Email}: {Otp}", user.Email, user.Otp);
