@@ -4,7 +4,6 @@ using System.Text.Json;
 using LANBERO.Http;
 using LANBERO.Http.Common.Contexts;
 using LANBERO.Shared.DTOs.Tenants;
-using LANBERO.Shared.Enums;
 using LANBERO.Shared.Models;
 using LANBERO.UI.Common;
 using LANBERO.UI.Services.Helpers;
@@ -31,9 +30,6 @@ public class BackOfficeTests : IClassFixture<PortalFactory>
 
     private static async Task<string> Text(HttpResponseMessage response, string property)
         => (await response.Json()).GetProperty(property).GetString()!;
-
-    private static string Id(string html, string name)
-        => System.Text.RegularExpressions.Regex.Match(html, $"data-id=\"([^\"]+)\"[^<]*>[^<]*(<[^>]*>[^<]*)*?{name}").Groups[1].Value;
 
     [Fact]
     public async Task Plans_are_added_filtered_edited_and_their_features_saved()

@@ -1,6 +1,4 @@
 using System.Net;
-using LANBERO.UI.Services.Interfaces;
-using Microsoft.Extensions.DependencyInjection;
 
 namespace LANBERO.UI.Tests;
 
