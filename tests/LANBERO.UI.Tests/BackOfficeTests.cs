@@ -92,13 +92,16 @@ public class BackOfficeTests : IClassFixture<PortalFactory>
         var client = await portal.SignIn();
         const string page = "/Subscriptions/Subscribers";
 
-        var saved = await client.Ajax(page, "SaveItem", ("FirstName", "Alan"), ("LastName", "Turing"), ("EmailAddress", "alan@example.test"), ("OrganisationName", "Bletchley"));
+        var starter = portal.Store.Plans.Single(x => x.Name == "Starter").Id.ToString()!;
+        var picker = await (await client.GetAsync(page)).Html();
+        var saved = await client.Ajax(page, "SaveItem", ("FirstName", "Alan"), ("LastName", "Turing"), ("EmailAddress", "alan@example.test"), ("OrganisationName", "Bletchley"), ("PlanId", starter));
         var badEmail = await client.Ajax(page, "SaveItem", ("FirstName", "Alan"), ("LastName", "Turing"), ("EmailAddress", "not-an-email"));
         var tenant = portal.Store.Tenants.Single(x => x.Name == "Bletchley");
         var form = await Text(await client.Ajax(page, "FetchItem", ("id", tenant.Id.ToString())), "viewData");
         var updated = await client.Ajax(page, "UpdateItem", ("Id", tenant.Id.ToString()), ("FirstName", "Alan"), ("LastName", "Mathison"), ("EmailAddress", "alan@example.test"), ("OrganisationName", "Hut 8"));
         var list = await Text(await client.Ajax(page, "FetchItems&filter=hut"), "viewData");
 
+        Assert.Contains($"<option value=\"{starter}\">Starter</option>", picker);
         Assert.Equal(HttpStatusCode.OK, saved.StatusCode);
         Assert.Contains("Invalid email address.", await Text(badEmail, "errors"));
         Assert.Contains("value=\"Bletchley\"", form);
@@ -106,6 +109,8 @@ public class BackOfficeTests : IClassFixture<PortalFactory>
         Assert.Contains("Created On", list);
         Assert.Contains("Alan Mathison", list);
         Assert.Contains("Hut 8", list);
+        Assert.Contains("Starter", list);
+        Assert.Contains("9.99", list);
         Assert.Contains("In-Active", list);
     }
 

@@ -1,5 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Authorization;
 using AutoMapper;
 using System;
@@ -8,6 +9,7 @@ using LANBERO.Http.Common.Contexts;
 using LANBERO.Http.Common.Extensions;
 using LANBERO.Http;
 using LANBERO.Shared.Models;
+using LANBERO.Shared.DTOs.Plans;
 using LANBERO.Shared.DTOs.Tenants;
 using LANBERO.Shared.DTOs.Users;
 using LANBERO.UI.ViewModels.Tenants;
@@ -35,8 +37,14 @@ namespace LANBERO.UI.Areas.Subscriptions.Pages.Subscribers
             this.mapper = mapper;
         }
 
-        public void OnGet()
+        public async Task OnGet()
         {
+            var httpRequestContext = HttpRequestContext.Builder
+                .SetUrl("api/v1/plans")
+                .SetClientKey("PortalApi");
+
+            var plans = (await httpClientService.GetAsync<PaginatedList<PlanDTO>>(httpRequestContext)).GetResult();
+            ViewData["PlanList"] = new SelectList(plans.Items, nameof(PlanDTO.Id), nameof(PlanDTO.Name));
         }
 
         public async Task<IActionResult> OnGetFetchItems([FromQuery]int? page = 1, [FromQuery] string filter = "")
