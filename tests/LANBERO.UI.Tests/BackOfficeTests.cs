@@ -73,8 +73,8 @@ public class BackOfficeTests : IClassFixture<PortalFactory>
         var id = portal.Store.Users.Single(x => x.Email == "grace@example.test").Id.ToString();
         await client.Ajax(page, "UpdateItem", ("Id", id), ("FirstName", "Grace"), ("LastName", "Brewster"), ("Email", "grace@example.test"), ("Roles", "Subscriber"));
         var list = await Text(await client.Ajax(page, "FetchItems&filter=grace"), "listContent");
-        var roles = await client.GetStringAsync("/api/user-role-autocomplete");
-        var activation = await client.GetStringAsync($"/api/resend-activation?userId={id}");
+        var roles = (await (await client.GetAsync("/api/user-role-autocomplete")).Json()).GetProperty("results").GetRawText();
+        var activation = await (await client.GetAsync($"/api/resend-activation?userId={id}")).Json();
 
         Assert.Equal(HttpStatusCode.OK, saved.StatusCode);
         Assert.Equal(HttpStatusCode.BadRequest, emptyName.StatusCode);
@@ -83,7 +83,7 @@ public class BackOfficeTests : IClassFixture<PortalFactory>
         Assert.Contains($"class=\"activationEmail\" data-id=\"{id}\"", list);
         Assert.Equal(new[] { "Subscriber" }, portal.Store.Users.Single(x => x.Email == "grace@example.test").Roles);
         Assert.Contains("{\"id\":\"SuperAdmin\",\"text\":\"SuperAdmin\"}", roles);
-        Assert.Contains("\"isSuccess\":true", activation);
+        Assert.True(activation.GetProperty("isSuccess").GetBoolean());
     }
 
     [Fact]

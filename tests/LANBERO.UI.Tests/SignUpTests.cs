@@ -33,6 +33,7 @@ public class SignUpTests : IClassFixture<PortalFactory>
         var otpPage = await client.GetAsync("/Identity/Register/OTP");
         var wrong = await client.PostJson("/api/user-registration/confirm/not-the-code");
         var otp = portal.Store.Users.Single(x => x.Email == "mary@example.test").Otp;
+        var strayMark = await client.PostJson($"/api/user-registration/confirm/{otp}%3F");
         var right = await client.PostJson($"/api/user-registration/confirm/{otp}");
         var planPage = await (await client.GetAsync("/Identity/Register/PlanSelection")).Html();
         var plan = await client.PostJson($"/api/user-registration/plan/{planId}/Annually");
@@ -45,6 +46,7 @@ public class SignUpTests : IClassFixture<PortalFactory>
         Assert.True(signup.GetProperty("redirectToMethod").GetBoolean());
         Assert.Equal(HttpStatusCode.OK, otpPage.StatusCode);
         Assert.Contains("\"success\":false", await wrong.Content.ReadAsStringAsync());
+        Assert.Contains("\"success\":false", await strayMark.Content.ReadAsStringAsync());
         Assert.Contains("\"success\":true", await right.Content.ReadAsStringAsync());
         Assert.Contains("Starter: $9.99/mo", planPage);
         Assert.Contains("\"success\":true", await plan.Content.ReadAsStringAsync());

@@ -31,7 +31,7 @@
         if (!select) return;
         const res = await fetch(select.dataset.rolesSource);
         const data = await res.json();
-        for (const item of (data.value ?? data).results ?? []) {
+        for (const item of data.results ?? []) {
             if (![...select.options].some(x => x.value === item.id)) select.add(new Option(item.text, item.id));
         }
     }
@@ -86,7 +86,7 @@
         const res = await fetch(`/api/resend-activation?userId=${userId}`);
         const data = res.ok ? await res.json() : {};
         const notice = role('notice');
-        if (notice) notice.textContent = (data.value ?? data).isSuccess ? 'The activation e-mail was sent.' : 'The activation e-mail could not be sent.';
+        if (notice) notice.textContent = data.isSuccess ? 'The activation e-mail was sent.' : 'The activation e-mail could not be sent.';
     }
 
     document.addEventListener('click', e => {

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics.CodeAnalysis;
 
 namespace LANBERO.UI.Common.Attributes
 {
@@ -13,6 +14,7 @@ namespace LANBERO.UI.Common.Attributes
         /// </summary>
         private string? _operator = "EQ";
 
+        [SetsRequiredMembers]
         public SearchFilterAttribute(string fieldName, string comparisonOperator = "EQ", string? queryFilter = null)
         {
             _fieldName = fieldName;

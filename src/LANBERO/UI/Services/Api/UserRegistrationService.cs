@@ -56,7 +56,7 @@ namespace LANBERO.UI.Services.Api
         public async Task<bool> Confirm(string otp)
         {
             var res = await httpClientService.PostAsync<AccoutActivationStatus>(HttpRequestContext.Builder
-                .SetUrl($"{"api/v1/signup"}/confirm/{otp}")
+                .SetUrl($"{"api/v1/signup"}/confirm/{Uri.EscapeDataString(otp)}")
                 .SetClientKey("PortalApi"));
 
             res.HttpResponse.EnsureSuccessStatusCode();

@@ -38,7 +38,7 @@ public static class MinimalApiRegistration
     {
         var result = await userMinimalApi.SendActivationEmail(userId);
 
-        return Results.Ok(result);
+        return Results.Ok(result.Value);
     }
 
     [Authorize]
@@ -48,11 +48,11 @@ public static class MinimalApiRegistration
         
 
         // Each role string is used as both id and text, and pagination is reported as off.
-        var result = new JsonResult(new 
+        var result = new
         { 
             Results = roles.Select(x => new { id = x, text = x }),
             Pagination = false
-        });
+        };
 
         return Results.Ok(result);
     }

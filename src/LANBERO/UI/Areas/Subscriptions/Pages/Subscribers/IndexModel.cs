@@ -63,9 +63,7 @@ namespace LANBERO.UI.Areas.Subscriptions.Pages.Subscribers
             var paginationViewStringContent = await razorPartialToStringRenderer.RenderPartialToStringAsync("_GridNavigation",
                 new PaginationViewModel { NavItems = 5, CurrentPage = data.PageNumber, Pages = data.TotalPages});
 
-            // Counts the items on the returned page only; with several pages this is less than the
-            // total.
-            var gridHeader = await razorPartialToStringRenderer.RenderPartialToStringAsync("_GridHeader", $"{data.Items.Count} Subscribers found");
+            var gridHeader = await razorPartialToStringRenderer.RenderPartialToStringAsync("_GridHeader", $"{data.TotalCount} Subscribers found");
 
             // Success mirrors the backend call; the list partial renders its no-content view when
             // the list is null or empty.
