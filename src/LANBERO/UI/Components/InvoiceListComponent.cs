@@ -24,7 +24,7 @@ namespace LANBERO.UI.Components
         {
 
             var request = HttpRequestContext.Builder
-                .SetUrl("api/v1/user-subscription/invoices")
+                .SetUrl($"{ApiEndPointsConstants.USER_SUBSCRIPTION_URL}/invoices")
                 .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
             // The status is not checked here, so the view must cope with a failed or empty result.

@@ -20,7 +20,7 @@ public class PlansFullComponent : ViewComponent
     public async Task<IViewComponentResult> InvokeAsync(bool preventRedirect = false)
     {
         var requestContext = HttpRequestContext.Builder
-            .SetUrl("api/v1/pricing")
+            .SetUrl(ApiEndPointsConstants.PRICING_URL)
             .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
         // Set before the call so the view receives it even when the request fails.

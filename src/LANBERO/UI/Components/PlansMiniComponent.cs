@@ -20,7 +20,7 @@ public class PlansMiniComponent : ViewComponent
     public async Task<IViewComponentResult> InvokeAsync()
     {
         var requestContext = HttpRequestContext.Builder
-            .SetUrl("api/v1/pricing")
+            .SetUrl(ApiEndPointsConstants.PRICING_URL)
             .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
         // Same endpoint as the full plan list; the status is not checked.

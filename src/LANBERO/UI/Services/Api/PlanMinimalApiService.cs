@@ -7,6 +7,7 @@ using LANBERO.Http;
 using LANBERO.Http.Common.Contexts;
 using LANBERO.Http.Common.Extensions;
 using LANBERO.Shared.Enums;
+using LANBERO.UI.Constants;
 using LANBERO.UI.Models;
 using LANBERO.UI.Models.Views;
 using LANBERO.UI.Services.Interfaces;
@@ -31,8 +32,8 @@ namespace LANBERO.UI.Services.Api
         {
             var res = await httpClientService.PostAsync<object>(HttpRequestContext.Builder
                 .SetModel(features)
-                .SetUrl($"{"api/v1/plans"}/manage-features/{planId}")
-                .SetClientKey("PortalApi"));
+                .SetUrl($"{ApiEndPointsConstants.PLANS_URL}/manage-features/{planId}")
+                .SetClientKey(ApiClientConstants.CLIENT_NAME));
 
             res.HttpResponse.EnsureSuccessStatusCode();
 
@@ -43,8 +44,8 @@ namespace LANBERO.UI.Services.Api
         {
             var res = await httpClientService.GetAsync<IEnumerable<FeatureType>>(
                 HttpRequestContext.Builder
-                .SetUrl($"{"api/v1/plans"}/get-features/{planId}")
-                .SetClientKey("PortalApi"));
+                .SetUrl($"{ApiEndPointsConstants.PLANS_URL}/get-features/{planId}")
+                .SetClientKey(ApiClientConstants.CLIENT_NAME));
 
             res.HttpResponse.EnsureSuccessStatusCode();
 

@@ -9,6 +9,7 @@ using LANBERO.Http.Common.Contexts;
 using LANBERO.Http.Common.Extensions;
 using LANBERO.Shared.DTOs.Stripe;
 using LANBERO.Shared.Enums;
+using LANBERO.UI.Constants;
 using LANBERO.UI.Models;
 using LANBERO.UI.Models.Views;
 
@@ -25,7 +26,7 @@ namespace LANBERO.UI.Services.Api
 
         private static void RegisterApi(WebApplication app)
         {
-            app.MapPost("/api/create-payment-session", [AllowAnonymous] async (HttpRequest request, StripePaymentService stripePaymentService) =>
+            app.MapPost(UIMinimalAPIConstants.CREATE_PAYMENT_SESSION, [AllowAnonymous] async (HttpRequest request, StripePaymentService stripePaymentService) =>
             {
                 PaymentSessionResponse paymentSessionResponse = await stripePaymentService.GetPaymentSession(Guid.Empty);
 
@@ -37,8 +38,8 @@ namespace LANBERO.UI.Services.Api
         {
             var res = await httpClientService.PostAsync<PaymentSessionResponse>(HttpRequestContext.Builder.
                 SetModel(new { sessionId })
-                .SetUrl($"api/v1/stripe/init")
-                .SetClientKey("PortalApi"));
+                .SetUrl($"{ApiEndPointsConstants.STRIPE_URL}/init")
+                .SetClientKey(ApiClientConstants.CLIENT_NAME));
 
             res.HttpResponse.EnsureSuccessStatusCode();
 

@@ -2,6 +2,7 @@ using Microsoft.AspNetCore.Mvc;
 using LANBERO.Http;
 using LANBERO.Http.Common.Contexts;
 using LANBERO.Http.Common.Extensions;
+using LANBERO.UI.Constants;
 using LANBERO.UI.Models.Views;
 
 namespace LANBERO.UI.Services.Api
@@ -23,8 +24,8 @@ namespace LANBERO.UI.Services.Api
         {
             var response = await httpClientService.PostAsync<bool>(HttpRequestContext.Builder
                 .SetModel(userId)
-                .SetUrl($"api/v1/users/resend-activation-email")
-                .SetClientKey("PortalApi"));
+                .SetUrl($"{ApiEndPointsConstants.USERS_URL}/resend-activation-email")
+                .SetClientKey(ApiClientConstants.CLIENT_NAME));
 
             return new JsonResult(new { response.IsSuccess });
         }

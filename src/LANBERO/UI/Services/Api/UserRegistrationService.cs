@@ -10,6 +10,7 @@ using LANBERO.Http.Common.Contexts;
 using LANBERO.Http.Common.Extensions;
 using LANBERO.Shared.DTOs.Stripe;
 using LANBERO.Shared.Enums;
+using LANBERO.UI.Constants;
 using LANBERO.UI.Models;
 using LANBERO.UI.Models.Views;
 
@@ -27,8 +28,8 @@ namespace LANBERO.UI.Services.Api
         public async Task<PaymentSessionRequest> SelectPlan(Guid planId, BillingCycle cycle)
         {
             var httpReqContext = HttpRequestContext.Builder
-                .SetUrl($"{"api/v1/signup"}/subscribe/{planId}/{cycle}")
-                .SetClientKey("PortalApi");
+                .SetUrl($"{ApiAuthorisationConstants.SIGNUP_URL}/subscribe/{planId}/{cycle}")
+                .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
             var res = await httpClientService.PostAsync<PaymentSessionRequest>(httpReqContext);
 
@@ -42,9 +43,9 @@ namespace LANBERO.UI.Services.Api
             signUpView.PlanId = planId;
 
             var httpReqContext = HttpRequestContext.Builder
-                .SetUrl($"api/v1/signup/subscribe")
+                .SetUrl($"{ApiAuthorisationConstants.SIGNUP_URL}/subscribe")
                 .SetModel(signUpView)
-                .SetClientKey("PortalApi");
+                .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
             var res = await httpClientService.PostAsync<ValidationToken>(httpReqContext);
 
@@ -56,8 +57,8 @@ namespace LANBERO.UI.Services.Api
         public async Task<bool> Confirm(string otp)
         {
             var res = await httpClientService.PostAsync<AccoutActivationStatus>(HttpRequestContext.Builder
-                .SetUrl($"{"api/v1/signup"}/confirm/{Uri.EscapeDataString(otp)}")
-                .SetClientKey("PortalApi"));
+                .SetUrl($"{ApiAuthorisationConstants.SIGNUP_URL}/confirm/{Uri.EscapeDataString(otp)}")
+                .SetClientKey(ApiClientConstants.CLIENT_NAME));
 
             res.HttpResponse.EnsureSuccessStatusCode();
 

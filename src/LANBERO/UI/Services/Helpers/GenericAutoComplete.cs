@@ -3,6 +3,7 @@ using LANBERO.Http;
 using LANBERO.Http.Common.Contexts;
 using LANBERO.Http.Common.Extensions;
 using LANBERO.Shared.Models;
+using LANBERO.UI.Constants;
 
 namespace LANBERO.UI.Services.Helpers;
 
@@ -23,7 +24,7 @@ public class GenericAutoComplete
     {
         var httpResponse = await httpClientService.GetAsync<PaginatedList<T>>(HttpRequestContext.Builder
             .SetUrl($"{url}?page={page}&filter={WebUtility.UrlEncode(searchFilter)}")
-            .SetClientKey("PortalApi"));
+            .SetClientKey(ApiClientConstants.CLIENT_NAME));
 
         var result = httpResponse.GetResult();
 
@@ -37,7 +38,7 @@ public class GenericAutoComplete
     {
         var httpResponse = await httpClientService.GetAsync<T>(HttpRequestContext.Builder
             .SetUrl($"{url ?? ""}")
-            .SetClientKey("PortalApi"));
+            .SetClientKey(ApiClientConstants.CLIENT_NAME));
 
         var result = httpResponse.GetResult();
 

@@ -2,6 +2,7 @@ using AutoMapper;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using LANBERO.Shared.DTOs.Users;
+using LANBERO.UI.Constants;
 using LANBERO.UI.Services.Api;
 using LANBERO.UI.Services.Helpers;
 using LANBERO.UI.ViewModels.Users;
@@ -21,12 +22,12 @@ public static class MinimalApiRegistration
 
     private static void RegisterUserApi(this WebApplication app)
     {
-        app.MapGet("/api/resend-activation", SendUserActivation);
+        app.MapGet(UIMinimalAPIConstants.ACTIVATION_EMAIL_URL, SendUserActivation);
     }
 
     private static void RegisterUserRoleApi(this WebApplication app)
     {
-        app.MapGet("/api/user-role-autocomplete", UserRoleAutoComplete);
+        app.MapGet(UIMinimalAPIConstants.USER_ROLES_URL, UserRoleAutoComplete);
     }
 
     /// <summary>
@@ -44,7 +45,7 @@ public static class MinimalApiRegistration
     [Authorize]
     internal static async Task<IResult> UserRoleAutoComplete(GenericAutoComplete autoComplete)
     {
-        var roles = await autoComplete.Get<IEnumerable<string>>("api/v1/userroles");
+        var roles = await autoComplete.Get<IEnumerable<string>>(ApiEndPointsConstants.USER_ROLES_URL);
         
 
         // Each role string is used as both id and text, and pagination is reported as off.

@@ -3,6 +3,7 @@ using LANBERO.Http;
 using LANBERO.Http.Common.Contexts;
 using LANBERO.Http.Common.Extensions;
 using LANBERO.UI.Common;
+using LANBERO.UI.Constants;
 using LANBERO.UI.Services.Interfaces;
 using LANBERO.UI.ViewModels.Users;
 
@@ -33,8 +34,8 @@ public class UsersModel : BasePageModel<UserViewModel>
     /// the query. A null page renders as an empty value.
     /// </summary>
     protected override HttpRequestContext BuildFetchManyRequest(int? page, string filter = "") => HttpRequestContext.Builder
-    .SetUrl($"api/v1/users?page={page}&filter={filter}")
-    .SetClientKey("PortalApi");
+    .SetUrl($"{ApiEndPointsConstants.USERS_URL}?page={page}&filter={filter}")
+    .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
     protected override HttpRequestContext BuildCreateItemRequest(UserViewModel viewModel)
     {
@@ -42,19 +43,19 @@ public class UsersModel : BasePageModel<UserViewModel>
         // URL has no Id segment, unlike the update URL.
         viewModel.Id = Guid.Empty;
         return HttpRequestContext.Builder
-       .SetUrl("api/v1/users")
+       .SetUrl(ApiEndPointsConstants.USERS_URL)
        .SetModel(viewModel)
-       .SetClientKey("PortalApi");
+       .SetClientKey(ApiClientConstants.CLIENT_NAME);
     }
     /// <summary>
     /// The target user comes from viewModel.Id, so the form must post the Id back.
     /// </summary>
     protected override HttpRequestContext BuildUpdateItemRequest(UserViewModel viewModel) => HttpRequestContext.Builder
-    .SetUrl($"api/v1/users/{viewModel.Id}")
+    .SetUrl($"{ApiEndPointsConstants.USERS_URL}/{viewModel.Id}")
     .SetModel(viewModel)
-    .SetClientKey("PortalApi");
+    .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
     protected override HttpRequestContext BuildFetchSingleItemRequest(Guid key) => HttpRequestContext.Builder
-    .SetUrl($"api/v1/users/{key}")
-    .SetClientKey("PortalApi");
+    .SetUrl($"{ApiEndPointsConstants.USERS_URL}/{key}")
+    .SetClientKey(ApiClientConstants.CLIENT_NAME);
 }

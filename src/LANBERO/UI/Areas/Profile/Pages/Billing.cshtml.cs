@@ -8,6 +8,7 @@ using LANBERO.Http;
 using LANBERO.Http.Common.Contexts;
 using LANBERO.Http.Common.Extensions;
 using LANBERO.Shared.DTOs.Tenants;
+using LANBERO.UI.Constants;
 
 namespace LANBERO.UI.Areas.Profile.Pages
 {
@@ -32,8 +33,8 @@ namespace LANBERO.UI.Areas.Profile.Pages
             // The request goes to the user-subscription endpoint through the client registered
             // under the "PortalApi" key.
             var httpRequestContext = HttpRequestContext.Builder
-                .SetUrl($"api/v1/user-subscription")
-                .SetClientKey("PortalApi");
+                .SetUrl(ApiEndPointsConstants.USER_SUBSCRIPTION_URL)
+                .SetClientKey(ApiClientConstants.CLIENT_NAME);
             
             HttpResponseContext<SubscriptionDTO> response = await httpClientService.GetAsync<SubscriptionDTO>(httpRequestContext);
             // A non-success status throws here, so the page never renders with a missing or

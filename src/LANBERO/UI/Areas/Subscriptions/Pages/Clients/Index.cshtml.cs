@@ -10,6 +10,7 @@ using LANBERO.Shared.DTOs.Clients;
 using LANBERO.Shared.Models;
 using LANBERO.UI.Common;
 using LANBERO.UI.Common.Extensions;
+using LANBERO.UI.Constants;
 using LANBERO.UI.Services.Interfaces;
 using LANBERO.UI.ViewModels.Clients;
 
@@ -47,21 +48,21 @@ public class IndexModel : BasePageModel<ClientViewModel,ClientDTO>
         => HttpRequestContext.Builder
             .SetUrl("api/v1/clients")
             .SetModel(mapper.Map<ClientDTO>(viewModel))
-            .SetClientKey("PortalApi");
+            .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
     protected override HttpRequestContext BuildFetchManyRequest(int? page = 1, string filter = "")
         => HttpRequestContext.Builder
             .SetUrl($"api/v1/clients?page={page}&filter={filter}")
-            .SetClientKey("PortalApi");
+            .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
     protected override HttpRequestContext BuildFetchSingleItemRequest(Guid key)
         => HttpRequestContext.Builder
             .SetUrl($"api/v1/clients/{key}")
-            .SetClientKey("PortalApi");
+            .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
     protected override HttpRequestContext BuildUpdateItemRequest(ClientViewModel viewModel)
         => HttpRequestContext.Builder
             .SetUrl($"api/v1/clients/{viewModel.Id}")
             .SetModel(mapper.Map<ClientDTO>(viewModel))
-            .SetClientKey("PortalApi");
+            .SetClientKey(ApiClientConstants.CLIENT_NAME);
 }

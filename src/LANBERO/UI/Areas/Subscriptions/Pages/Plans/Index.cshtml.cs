@@ -5,6 +5,7 @@ using LANBERO.Http.Common.Contexts;
 using LANBERO.Http.Common.Extensions;
 using LANBERO.Shared.DTOs.Plans;
 using LANBERO.UI.Common;
+using LANBERO.UI.Constants;
 using LANBERO.UI.Services.Interfaces;
 using LANBERO.UI.ViewModels.Plans;
 
@@ -31,9 +32,9 @@ public class IndexModel : BasePageModel<PlanViewModel, PlanDTO>
     /// </summary>
     protected override HttpRequestContext BuildCreateItemRequest(PlanViewModel viewModel)
         => HttpRequestContext.Builder
-            .SetUrl("api/v1/plans")
+            .SetUrl(ApiEndPointsConstants.PLANS_URL)
             .SetModel(mapper.Map<PlanDTO>(viewModel))
-            .SetClientKey("PortalApi");
+            .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
     /// <summary>
     /// The filter is put into the query string as given, without URL encoding, so a filter
@@ -42,20 +43,20 @@ public class IndexModel : BasePageModel<PlanViewModel, PlanDTO>
     /// </summary>
     protected override HttpRequestContext BuildFetchManyRequest([FromQuery] int? page = 1, [FromQuery] string filter = "")
         => HttpRequestContext.Builder
-            .SetUrl(url: $"{"api/v1/plans"}?page={page}&filter={filter}")
-            .SetClientKey("PortalApi");
+            .SetUrl(url: $"{ApiEndPointsConstants.PLANS_URL}?page={page}&filter={filter}")
+            .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
     protected override HttpRequestContext BuildFetchSingleItemRequest(Guid key)
         => HttpRequestContext.Builder
-            .SetUrl(url: $"{"api/v1/plans"}/{key}")
-            .SetClientKey("PortalApi");
+            .SetUrl(url: $"{ApiEndPointsConstants.PLANS_URL}/{key}")
+            .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
     /// <summary>
     /// The plan Id goes in the route, and the mapped DTO is sent as the body.
     /// </summary>
     protected override HttpRequestContext BuildUpdateItemRequest(PlanViewModel viewModel)
         => HttpRequestContext.Builder
-            .SetUrl(url: $"{"api/v1/plans"}/{viewModel.Id}")
+            .SetUrl(url: $"{ApiEndPointsConstants.PLANS_URL}/{viewModel.Id}")
             .SetModel(mapper.Map<PlanDTO>(viewModel))
-            .SetClientKey("PortalApi");
+            .SetClientKey(ApiClientConstants.CLIENT_NAME);
 }

@@ -12,6 +12,7 @@ using LANBERO.Shared.Models;
 using LANBERO.Shared.DTOs.Plans;
 using LANBERO.Shared.DTOs.Tenants;
 using LANBERO.Shared.DTOs.Users;
+using LANBERO.UI.Constants;
 using LANBERO.UI.ViewModels.Tenants;
 using LANBERO.UI.Services.Interfaces;
 using LANBERO.UI.Templates.ViewModels;
@@ -40,8 +41,8 @@ namespace LANBERO.UI.Areas.Subscriptions.Pages.Subscribers
         public async Task OnGet()
         {
             var httpRequestContext = HttpRequestContext.Builder
-                .SetUrl("api/v1/plans")
-                .SetClientKey("PortalApi");
+                .SetUrl(ApiEndPointsConstants.PLANS_URL)
+                .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
             var plans = (await httpClientService.GetAsync<PaginatedList<PlanDTO>>(httpRequestContext)).GetResult();
             ViewData["PlanList"] = new SelectList(plans.Items, nameof(PlanDTO.Id), nameof(PlanDTO.Name));
@@ -53,8 +54,8 @@ namespace LANBERO.UI.Areas.Subscriptions.Pages.Subscribers
             // filter is escaped so text like "a&b" travels as "a%26b" and cannot add query
             // parameters; a null page is sent as an empty "page=" value.
             var httpRequestContext = HttpRequestContext.Builder
-                .SetUrl($"api/v1/tenants?page={page}&filter={Uri.EscapeDataString(filter ?? "")}")
-                .SetClientKey("PortalApi");
+                .SetUrl($"{ApiTenantConstants.TENANTS_URL}?page={page}&filter={Uri.EscapeDataString(filter ?? "")}")
+                .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
             var httpResponseContext = await httpClientService.GetAsync<PaginatedList<TenantDTO>>(httpRequestContext);
             var data = httpResponseContext.GetResult();
@@ -86,9 +87,9 @@ namespace LANBERO.UI.Areas.Subscriptions.Pages.Subscribers
             this.VerifyModel(model);
 
             var httpRequestContext = HttpRequestContext.Builder
-                .SetUrl("api/v1/signup")
+                .SetUrl(ApiAuthorisationConstants.SIGNUP_URL)
                 .SetModel(this.mapper.Map<UserSignupDTO>(model))
-                .SetClientKey("PortalApi");
+                .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
             var httpResponseContext = await httpClientService.PostAsync<object>(httpRequestContext);
             this.VerifyResponse(httpResponseContext);
@@ -107,9 +108,9 @@ namespace LANBERO.UI.Areas.Subscriptions.Pages.Subscribers
             this.VerifyModel(model);
 
             var httpRequestContext = HttpRequestContext.Builder
-                .SetUrl($"api/v1/tenants/{model.Id}")
+                .SetUrl($"{ApiTenantConstants.TENANTS_URL}/{model.Id}")
                 .SetModel(this.mapper.Map<TenantDTO>(model))
-                .SetClientKey("PortalApi");
+                .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
             var httpResponseContext = await httpClientService.PatchAsync<object>(httpRequestContext);
             this.VerifyResponse(httpResponseContext);
@@ -128,8 +129,8 @@ namespace LANBERO.UI.Areas.Subscriptions.Pages.Subscribers
             this.VerifyAjaxRequest();
 
             var httpRequestContext = HttpRequestContext.Builder
-                .SetUrl($"api/v1/tenants/{id}")
-                .SetClientKey("PortalApi");
+                .SetUrl($"{ApiTenantConstants.TENANTS_URL}/{id}")
+                .SetClientKey(ApiClientConstants.CLIENT_NAME);
 
             var httpResponseContext = await httpClientService.GetAsync<TenantDTO>(httpRequestContext);
             var data = httpResponseContext.GetResult();
