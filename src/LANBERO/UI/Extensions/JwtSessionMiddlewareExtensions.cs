@@ -3,7 +3,7 @@ using LANBERO.UI.Middlewares;
 
 namespace LANBERO.UI.Extensions;
 
-public static class JwtSessionMiddlewareMiddleWareExtensions
+public static class JwtSessionMiddlewareExtensions
 {
     /// <summary>
     /// Adds JwtSessionMiddleware at the current point in the pipeline, so call order decides what
